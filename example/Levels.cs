@@ -75,6 +75,7 @@ public static partial class Levels
 		scene.musicOFF = Blank("musicOFF");
 		scene.RandomOn = Blank("RandomOn");
 		scene.RandomOFF = Blank("RandomOFF");
+		Room(scene.RoomClean);
 	}
 
 	static GameObject Root(string name, Type task)
