@@ -75,6 +75,7 @@ public static partial class Levels
 		scene.musicOFF = Blank("musicOFF");
 		scene.RandomOn = Blank("RandomOn");
 		scene.RandomOFF = Blank("RandomOFF");
+		Fridge(scene.FridgeClean);
 		Room(scene.RoomClean);
 	}
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,9 @@ public abstract class Play
 			Assert.Empty(Player.Errors);
 		}
 	}
+
+	// the command for each of 1 to count; a command may hold several lines
+	protected static string[] Each(int count, Func<int, string> command) => Enumerable.Range(1, count).SelectMany(i => command(i).Split('\n')).ToArray();
 
 	protected static GameObject Find(string name) => GameObject.Find(name);
 

@@ -5,7 +5,7 @@ using Xunit;
 public class RoomTests : Play
 {
 	// the room played as a player plays it, from the sack's arrival to the task-complete dialog
-	static readonly string[] Room = Enumerable.Range(1, 9).Select(i => $"drag \"item {i}\" \"sack black open\"")
+	static readonly string[] Room = Each(9, i => $"drag \"item {i}\" \"sack black open\"")
 		.Concat(new[] { "wait 3", "drag \"sack black open\" \"dust bin\"", "wait 4",
 			"hold handkerchief \"dirt floor 1\" 4", "hold handkerchief \"dirt floor 2\" 4", "wait 2", "click table", "wait 3",
 			"drag cloth balti", "wait 4", "drag cloth \"cleaner normal\"", "wait 1",
