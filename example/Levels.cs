@@ -77,6 +77,7 @@ public static partial class Levels
 		scene.RandomOFF = Blank("RandomOFF");
 		Fridge(scene.FridgeClean);
 		Room(scene.RoomClean);
+		Iron(scene.Clothiron);
 	}
 
 	static GameObject Root(string name, Type task)
