@@ -78,6 +78,7 @@ public static partial class Levels
 		Fridge(scene.FridgeClean);
 		Room(scene.RoomClean);
 		Iron(scene.Clothiron);
+		Dinner(scene.DinnerScene);
 	}
 
 	static GameObject Root(string name, Type task)
