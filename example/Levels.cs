@@ -79,6 +79,7 @@ public static partial class Levels
 		Room(scene.RoomClean);
 		Iron(scene.Clothiron);
 		Dinner(scene.DinnerScene);
+		Dish(scene.Washingdish);
 	}
 
 	static GameObject Root(string name, Type task)
