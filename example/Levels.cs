@@ -31,7 +31,7 @@ public static partial class Levels
 		scene.targetpos2 = new Vector2(-150, -200);
 		scene.targetpos3 = new Vector2(150, -200);
 		scene.targetpos4 = new Vector2(-400, 280);
-		scene.selection = Panel("selection", true);
+		scene.selection = Panel("selection", false);
 		Action[] choose = { scene.selbtn1, scene.selbtn2, scene.selbtn3, scene.selbtn4, scene.selbtn5 };
 		for (int i = 1; i <= 5; i++)
 			UI("selbtn" + i, scene.selection, 200 * i - 600, 0, choose[i - 1]);
