@@ -44,4 +44,20 @@ public class FridgeTests : Play
 		Assert.Equal(new Vector3(-2.5f, 0.8f), Find("olditems2").transform.position);
 		Assert.NotNull(Get<dg>("olditems2"));
 	}
+
+	[Fact]
+	public void AtALowFrameRateTheFoamCountsEachDirtOnce()
+	{
+		Task(1);
+		Player.PhysicsSteps = 3;
+		Do("click \"fridge door base left\"", "wait 1.5");
+		Do(Each(9, i => $"drag olditems{i} bin{2 - i % 2}"));
+		Do("wait 7");
+		Do(Each(9, i => $"hold \"bottle dirt cleaner\" dirt{i} 4"));
+		Do("wait 2.5");
+		Do(Each(8, i => $"hold fridgefoam dirt{i} 4"));
+		Assert.NotNull(Get<dg>("fridgefoam"));
+		Do("hold fridgefoam dirt9 4");
+		Assert.Null(Get<dg>("fridgefoam"));
+	}
 }

@@ -17,6 +17,7 @@ public abstract class Play
 		Console.SetOut(output);
 		Scene1.menucheck = false;
 		Scene1.loading = false;
+		Player.PhysicsSteps = 1;
 		Host.Start();
 	}
 

@@ -71,6 +71,7 @@ public class FridgeCol : MonoBehaviour {
 			else if(other.gameObject.GetComponent<SpriteRenderer>().color.a <= 0.0f)
 			{
 				string dirtname = other.gameObject.transform.GetChild(1).transform.name;
+				other.gameObject.GetComponent<BoxCollider>().enabled = false;
 				Destroy(other.gameObject.GetComponent<BoxCollider>());
 				GameObject.Find(dirtname).transform.localScale = new Vector2(0f,0f);
 				counter++;
