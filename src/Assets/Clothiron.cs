@@ -9,11 +9,11 @@ public class Clothiron:MonoBehaviour{
 		AdsManager.Instance.HideBanner ();
 		counter = 0;
 		iTween.MoveTo(GameObject.Find("clothArrow1"), iTween.Hash("y", -2.54f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
-		iTween.MoveTo(GameObject.Find("shirt in basket 5"), iTween.Hash("x", (float)0.11, "y", (float)0.46, "time", 1f, "islocal", true, "delay", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("shirt in basket 4"), iTween.Hash("x", (float)0, "y", (float)(-0.61), "time", 1f, "islocal", true, "delay", 0.5f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("shirt in basket 3"), iTween.Hash("x", (float)(-0.14), "y", (float)0.71, "time", 1f, "islocal", true, "delay", 0.7f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("shirt in basket 2"), iTween.Hash("x", (float)0.13, "y", (float)0.07, "time", 1f, "islocal", true, "delay", 0.9f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("shirt in basket 1"), iTween.Hash("x", (float)(-0.05), "y", (float)(-0.08), "time", 1f, "islocal", true, "delay", 1.2f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "shirtsbasketdg", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("shirt in basket 5"), iTween.Hash("x", 0.11f, "y", 0.46f, "time", 1f, "islocal", true, "delay", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("shirt in basket 4"), iTween.Hash("x", 0f, "y", -0.61f, "time", 1f, "islocal", true, "delay", 0.5f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("shirt in basket 3"), iTween.Hash("x", -0.14f, "y", 0.71f, "time", 1f, "islocal", true, "delay", 0.7f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("shirt in basket 2"), iTween.Hash("x", 0.13f, "y", 0.07f, "time", 1f, "islocal", true, "delay", 0.9f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("shirt in basket 1"), iTween.Hash("x", -0.05f, "y", -0.08f, "time", 1f, "islocal", true, "delay", 1.2f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "shirtsbasketdg", "oncompletetarget", gameObject));
 		
 	}
 	public void shirtsbasketdg(){
@@ -22,7 +22,7 @@ public class Clothiron:MonoBehaviour{
 			GameObject.Find("shirt in basket " + counter).AddComponent<dg>();
 			GameObject.Find("shirt in basket " + counter).AddComponent<ButtonEffect>();
 		} else {
-			iTween.MoveTo(GameObject.Find("tk2dCamera"), iTween.Hash("y", (float)5.08, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "handshirtdg", "oncompletetarget", gameObject));
+			iTween.MoveTo(GameObject.Find("tk2dCamera"), iTween.Hash("y", 5.08f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "handshirtdg", "oncompletetarget", gameObject));
 			counter = 0;
 		}
 		GameObject.Find ("randomsound" + Random.Range (1, 10)).GetComponent<AudioSource> ().Play ();
@@ -37,12 +37,12 @@ public class Clothiron:MonoBehaviour{
 		GameObject.Find ("randomsound" + Random.Range (1, 10)).GetComponent<AudioSource> ().Play ();
 	}
 	public void ironmove(){
-		iTween.MoveTo(GameObject.Find("iron"), iTween.Hash("x", 5.74f, "y", (float)(-1.65), "time", 1f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "pressDg", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("iron"), iTween.Hash("x", 5.74f, "y", -1.65f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "pressDg", "oncompletetarget", gameObject));
 		GameObject.Find ("randomsound" + Random.Range (1, 10)).GetComponent<AudioSource> ().Play ();
 	}
 	void pressDg(){
-		GameObject.Find("shirtiron" + counter).GetComponent<SpriteRenderer> ().color = new Color ((float)1, (float)1, (float)1, (float)0);
-		GameObject.Find("shirtiron" + counter + ".2").GetComponent<SpriteRenderer> ().color = new Color ((float)1, (float)1, (float)1, (float)0);
+		GameObject.Find("shirtiron" + counter).GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
+		GameObject.Find("shirtiron" + counter + ".2").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 		GameObject.Find("shirtiron" + counter + ".3").AddComponent<dg>();
 		GameObject.Find("shirtiron" + counter + ".3").AddComponent<ButtonEffect>();
 	}
@@ -64,17 +64,17 @@ public class Clothiron:MonoBehaviour{
 			GameObject.Find("finalbtn21").transform.localPosition = new Vector2(-0.12f, 12.3f);
 			GameObject.Find("finalbtn31").transform.localPosition = new Vector2(1.81f, 12.3f);
 			GameObject.Find("finaltaskparticlesparent").transform.localPosition = new Vector2(-22.72f, 4.79f);
-			GameObject.Find("finalbtn11").GetComponent<SpriteRenderer>().color = new Color((float)1, (float)1, (float)1, (float)1);
-			GameObject.Find("finalbtn21").GetComponent<SpriteRenderer>().color = new Color((float)1, (float)1, (float)1, (float)1);
-			GameObject.Find("finalbtn31").GetComponent<SpriteRenderer>().color = new Color((float)1, (float)1, (float)1, (float)1);
-			iTween.MoveTo(GameObject.Find("dialgoue good work1"), iTween.Hash("x", (float)(-0.15), "y", (float)5, "time", 1f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "finalbtnmove", "oncompletetarget", gameObject));
+			GameObject.Find("finalbtn11").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("finalbtn21").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("finalbtn31").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+			iTween.MoveTo(GameObject.Find("dialgoue good work1"), iTween.Hash("x", -0.15f, "y", 5f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "finalbtnmove", "oncompletetarget", gameObject));
 			GameObject.Find("button pause").GetComponent<tk2dButton>().enabled = false;
 		}
 	}
 	void finalbtnmove(){
-		iTween.MoveTo(GameObject.Find("finalbtn11"), iTween.Hash("x", (float)(-2.14), "y", (float)3.14, "time", 1f, "islocal", true, "delay", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("finalbtn21"), iTween.Hash("x", (float)(-0.12), "y", (float)3.14, "time", 1f, "islocal", true, "delay", 0.2f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("finalbtn31"), iTween.Hash("x", (float)1.81, "y", (float)3.14, "time", 1f, "islocal", true, "delay", 0.3f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "finalbtntrue", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("finalbtn11"), iTween.Hash("x", -2.14f, "y", 3.14f, "time", 1f, "islocal", true, "delay", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("finalbtn21"), iTween.Hash("x", -0.12f, "y", 3.14f, "time", 1f, "islocal", true, "delay", 0.2f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("finalbtn31"), iTween.Hash("x", 1.81f, "y", 3.14f, "time", 1f, "islocal", true, "delay", 0.3f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "finalbtntrue", "oncompletetarget", gameObject));
 	}
 	void finalbtntrue(){
 		GameObject.Find("finalbtn11").GetComponent<tk2dButton>().enabled = true;

@@ -27,7 +27,7 @@ public class DinnerScene : MonoBehaviour {
 		platecounter = 1;
 		counter++;
 		if (counter <= 7) {
-			iTween.MoveTo (GameObject.Find ("sidebar"), iTween.Hash ("x", (float)(-5.68), "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "decoration", "oncompletetarget", gameObject));
+			iTween.MoveTo (GameObject.Find ("sidebar"), iTween.Hash ("x", -5.68f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "decoration", "oncompletetarget", gameObject));
 		}
 		if (counter == 1) {
 			tablecloth.SetActive (true);
@@ -125,7 +125,7 @@ public class DinnerScene : MonoBehaviour {
 		}
 	}
 	public void barmoveback(){
-		iTween.MoveTo (GameObject.Find ("sidebar"), iTween.Hash ("x", (float)(-7.79), "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "barmove", "oncompletetarget", gameObject));
+		iTween.MoveTo (GameObject.Find ("sidebar"), iTween.Hash ("x", -7.79f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "barmove", "oncompletetarget", gameObject));
 	}
 	// Update is called once per frame
 	void Update () {
