@@ -39,15 +39,15 @@ public class CollisionScript : MonoBehaviour {
 		{
 			counter++;
 			
-			GameObject.Find("randomsound"+(Random.Range(1,10))).GetComponent<AudioSource>().Play();
+			GameObject.Find("randomsound"+Random.Range(1,10)).GetComponent<AudioSource>().Play();
 			
 			Debug.Log(counter);
 			
 			other.gameObject.transform.localPosition=new Vector2(-4.42f,-1.68f);
 			
-			Destroy((other.gameObject.GetComponent<dg>()));
+			Destroy(other.gameObject.GetComponent<dg>());
 			
-			Destroy((other.gameObject.GetComponent<BoxCollider>()));
+			Destroy(other.gameObject.GetComponent<BoxCollider>());
 			
 			other.gameObject.GetComponent<SpriteRenderer>().sortingOrder = 6;
 			
@@ -72,11 +72,11 @@ public class CollisionScript : MonoBehaviour {
 		{
 			if(other.gameObject.transform.name=="balti")							//dust in balti
 			{
-				Destroy((gameObject.GetComponent<dg>()));
+				Destroy(gameObject.GetComponent<dg>());
 				
-				(gameObject.GetComponent<BoxCollider>()).enabled=false;
+				gameObject.GetComponent<BoxCollider>().enabled=false;
 				
-				Destroy((other.gameObject.GetComponent<BoxCollider>()));
+				Destroy(other.gameObject.GetComponent<BoxCollider>());
 				
 				gameObject.transform.localPosition =new Vector2(-5.05f,-1.96f);
 				
@@ -90,13 +90,13 @@ public class CollisionScript : MonoBehaviour {
 			}
 			if(other.gameObject.transform.name=="cleaner normal")					//dust in cleaner
 			{
-				Destroy((gameObject.GetComponent<dg>()));
+				Destroy(gameObject.GetComponent<dg>());
 				
-				Destroy((gameObject.GetComponent<BoxCollider>()));
+				Destroy(gameObject.GetComponent<BoxCollider>());
 				
-				Destroy((other.gameObject.GetComponent<BoxCollider>()));
+				Destroy(other.gameObject.GetComponent<BoxCollider>());
 				
-				Destroy((other.gameObject.GetComponent<Rigidbody>()));
+				Destroy(other.gameObject.GetComponent<Rigidbody>());
 				
 				gameObject.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,0f);
 				
@@ -136,8 +136,8 @@ public class CollisionScript : MonoBehaviour {
 				
 				if(counter==2)
 				{
-					Destroy((gameObject.GetComponent<dg>()));
-					Destroy((gameObject.GetComponent<BoxCollider>()));
+					Destroy(gameObject.GetComponent<dg>());
+					Destroy(gameObject.GetComponent<BoxCollider>());
 					GameObject.Find("RoomClean").GetComponent<RoomClean>().handkerchiefout();
 				}
 				
@@ -162,9 +162,9 @@ public class CollisionScript : MonoBehaviour {
 				
 				if(counter==3)
 				{
-					Destroy((GameObject.Find("cleaner normal").GetComponent<dg>()));
-					Destroy((GameObject.Find("cleaner normal").GetComponent<BoxCollider>()));
-					Destroy((GameObject.Find("cleanercol")));
+					Destroy(GameObject.Find("cleaner normal").GetComponent<dg>());
+					Destroy(GameObject.Find("cleaner normal").GetComponent<BoxCollider>());
+					Destroy(GameObject.Find("cleanercol"));
 					GameObject.Find("RoomClean").GetComponent<RoomClean>().cleanerout();
 				}
 

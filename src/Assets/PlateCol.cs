@@ -12,9 +12,9 @@ public class PlateCol : MonoBehaviour {
 
 		if(gameObject.transform.name=="Col1" && other.gameObject.tag == "plates")					//clean plate
 		{
-			Destroy((other.gameObject.GetComponent<dg>()));
+			Destroy(other.gameObject.GetComponent<dg>());
 			
-			Destroy((other.gameObject.GetComponent<BoxCollider>()));
+			Destroy(other.gameObject.GetComponent<BoxCollider>());
 		
 			other.gameObject.transform.localPosition=new Vector2(-4.51f,-0.55f);
 			
@@ -35,9 +35,9 @@ public class PlateCol : MonoBehaviour {
 		else if(gameObject.transform.name=="Col2" && other.gameObject.tag == "plates")				//third plate - smallest
 		{
 			
-			Destroy((other.gameObject.GetComponent<dg>()));
+			Destroy(other.gameObject.GetComponent<dg>());
 			
-			Destroy((other.gameObject.GetComponent<BoxCollider>()));
+			Destroy(other.gameObject.GetComponent<BoxCollider>());
 		
 			other.gameObject.transform.localPosition=new Vector2(-0.51f,-0.36f);
 			
