@@ -127,9 +127,9 @@ public class CollisionScript : MonoBehaviour {
 			
 			else if(other.gameObject.GetComponent<SpriteRenderer>().color.a<=0f)					//dust removed
 			{
-				string s =other.gameObject.transform.GetChild(0).transform.name;
+				string arrowname =other.gameObject.transform.GetChild(0).name;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameObject.Find(s).transform.localScale=new Vector2(0f,0f);
+				GameObject.Find(arrowname).transform.localScale=new Vector2(0f,0f);
 				
 				counter++;
 				Debug.Log(counter);
@@ -153,9 +153,9 @@ public class CollisionScript : MonoBehaviour {
 			
 			else if(other.gameObject.GetComponent<SpriteRenderer>().color.a<=0f)					//dust removed
 			{
-				string s =other.gameObject.transform.GetChild(0).transform.name;
+				string arrowname =other.gameObject.transform.GetChild(0).name;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameObject.Find(s).transform.localScale=new Vector2(0f,0f);
+				GameObject.Find(arrowname).transform.localScale=new Vector2(0f,0f);
 				
 				counter++;
 				Debug.Log(counter);

@@ -47,9 +47,9 @@ public class FridgeCol : MonoBehaviour {
 			}
 			else if(other.gameObject.transform.GetChild(0).GetComponent<SpriteRenderer>().color.a >= 1.0f)
 			{
-				string dirtname = other.gameObject.transform.GetChild(1).transform.name;
+				string arrowname = other.gameObject.transform.GetChild(1).name;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameObject.Find(dirtname).transform.localScale = new Vector2(0f,0f);
+				GameObject.Find(arrowname).transform.localScale = new Vector2(0f,0f);
 				counter++;
 				if(counter == 9)
 				{
@@ -70,10 +70,10 @@ public class FridgeCol : MonoBehaviour {
 			}
 			else if(other.gameObject.GetComponent<SpriteRenderer>().color.a <= 0.0f)
 			{
-				string dirtname = other.gameObject.transform.GetChild(1).transform.name;
+				string arrowname = other.gameObject.transform.GetChild(1).name;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
 				Destroy(other.gameObject.GetComponent<BoxCollider>());
-				GameObject.Find(dirtname).transform.localScale = new Vector2(0f,0f);
+				GameObject.Find(arrowname).transform.localScale = new Vector2(0f,0f);
 				counter++;
 				Debug.Log(counter);
 				if(counter == 9)

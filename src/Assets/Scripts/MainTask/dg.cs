@@ -132,9 +132,9 @@ public class dg: MonoBehaviour
 					for(int i = 11 ; i <= 19 ; i++)
 					{
 
-						GameObject a = GameObject.Find("fridgeArrow"+i).transform.parent.gameObject ;
+						GameObject dirt = GameObject.Find("fridgeArrow"+i).transform.parent.gameObject ;
 			
-						GameObject.Find("fridgeArrow"+i).transform.position=new Vector2(a.transform.position.x,a.transform.position.y);
+						GameObject.Find("fridgeArrow"+i).transform.position=new Vector2(dirt.transform.position.x,dirt.transform.position.y);
 					}
 				}
 				if(gameObject.transform.name == "fridgefoam")
@@ -143,9 +143,9 @@ public class dg: MonoBehaviour
 					for(int i = 11 ; i <= 19 ; i++)
 					{
 
-						GameObject a = GameObject.Find("fridgeArrow"+i).transform.parent.gameObject ;
+						GameObject dirt = GameObject.Find("fridgeArrow"+i).transform.parent.gameObject ;
 						
-						GameObject.Find("fridgeArrow"+i).transform.position=new Vector2(a.transform.position.x,a.transform.position.y);
+						GameObject.Find("fridgeArrow"+i).transform.position=new Vector2(dirt.transform.position.x,dirt.transform.position.y);
 					}
 				}
 				for(int i = 1 ; i <= 9 ; i++)
@@ -488,8 +488,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("sampletablecloth").transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("sampletablecloth"),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 									for(int j = 1;j<=5;j++)
 									{
 									Destroy(GameObject.Find("dinnercloth"+j).GetComponent<dg>());
@@ -520,8 +520,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("sampleplate"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("sampleplate"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
@@ -557,8 +557,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("samplespoon"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 									iTween.ScaleTo(GameObject.Find("samplespoon"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
@@ -594,8 +594,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("sampleglass"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("sampleglass"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
@@ -631,8 +631,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("samplecandle"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("samplecandle"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
@@ -668,8 +668,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("samplechicken"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("samplechicken"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
@@ -705,8 +705,8 @@ public class dg: MonoBehaviour
 								
 								GameObject.Find("saladsample"+DinnerScene.platecounter).transform.localScale=new Vector2(0.8f,0.8f);
 								iTween.ScaleTo(GameObject.Find("saladsample"+DinnerScene.platecounter),iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic));
-								string a = gameObject.transform.parent.name;
-								gameObject.transform.position = new Vector2(GameObject.Find(a).transform.position.x,GameObject.Find(a).transform.position.y);
+								string parentname = gameObject.transform.parent.name;
+								gameObject.transform.position = new Vector2(GameObject.Find(parentname).transform.position.x,GameObject.Find(parentname).transform.position.y);
 							
 									Destroy(gameObject.GetComponent<dg>());
 										Destroy(gameObject.GetComponent<BoxCollider>());
