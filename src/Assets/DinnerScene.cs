@@ -9,7 +9,7 @@ public class DinnerScene : MonoBehaviour {
 	public GameObject tablechicken;
 	public GameObject tablesalad;
 	int counter;
-	public static string name;
+	public static string deconame;
 	public static int platecounter;
 	// Use this for initialization
 	void Start () {
@@ -18,7 +18,7 @@ public class DinnerScene : MonoBehaviour {
 		AdsManager.Instance.HideBanner ();
 		platecounter = 1;
 		GameManager.Instance.dinnerscene = true;
-		name = string.Empty;
+		deconame = string.Empty;
 		GameManager.Instance.checkdeco = false;
 		counter = 0;
 		barmove ();
@@ -131,8 +131,8 @@ public class DinnerScene : MonoBehaviour {
 	void Update () {
 		if (Input.GetMouseButtonUp (0)) {
 			if (GameManager.Instance.checkdeco) {
-				GameObject.Find (name).AddComponent<dg> ();
-				GameObject.Find (name).AddComponent<jellyeffect> ();
+				GameObject.Find (deconame).AddComponent<dg> ();
+				GameObject.Find (deconame).AddComponent<jellyeffect> ();
 				GameManager.Instance.checkdeco = false;
 			}
 		}

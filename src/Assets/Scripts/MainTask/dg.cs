@@ -528,7 +528,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==4)
@@ -565,7 +565,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==4)
@@ -602,7 +602,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==4)
@@ -639,7 +639,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==3)
@@ -676,7 +676,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==4)
@@ -713,7 +713,7 @@ public class dg: MonoBehaviour
 								Destroy(gameObject.GetComponent<jellyeffect>());
 								Destroy(gameObject.GetComponent<iTween>());
 								gameObject.transform.localScale = new Vector2(1f,1f);
-								DinnerScene.name = gameObject.transform.name;
+								DinnerScene.deconame = gameObject.transform.name;
 								GameManager.Instance.checkdeco = true;
 								DinnerScene.platecounter ++;
 								if(DinnerScene.platecounter ==4)
