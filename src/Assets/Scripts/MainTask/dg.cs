@@ -495,7 +495,8 @@ public class dg: MonoBehaviour
 									Destroy(GameObject.Find("dinnercloth"+j).GetComponent<dg>());
 									Destroy(GameObject.Find("dinnercloth"+j).GetComponent<BoxCollider>());
 									Destroy(GameObject.Find("dinnercloth"+j).GetComponent<iTween>());
-									GameObject.Find("dinnercloth"+i).transform.localScale = new Vector2(1f,1f);
+									iTween.Pause(GameObject.Find("dinnercloth"+j));
+									GameObject.Find("dinnercloth"+j).transform.localScale = new Vector2(1f,1f);
 									}
 								GameObject.Find("randomsound"+Random.Range(1,10)).GetComponent<AudioSource>().Play();
 								GameObject.Find("DinnerScene").GetComponent<DinnerScene>().barmoveback();
@@ -807,6 +808,7 @@ public class dg: MonoBehaviour
 						GameObject.Find("washarrow2").GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,0f);	
 					else
 						GameObject.Find("washarrow3").GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,0f);	
+					if(!GameManager.Instance.dragon)
 					for(int i = 0 ; i <=1 ; i++)
 					{
 							gameObject.transform.GetChild(i).GetComponent<SpriteRenderer>().sortingOrder = gameObject.transform.GetChild(i).GetComponent<SpriteRenderer>().sortingOrder -50;
